@@ -10,7 +10,6 @@ public ModuleMarkerAttribute() {}
 }
 }
 namespace Unit1_implementation______ {
-using PABCSystem;
 using static PABCSystem.PABCSystem;
 using Unit1;
 [Triangle]

@@ -1,5 +1,4 @@
 namespace __RunMode_implementation______ {
-using PABCSystem;
 [RunMode]
 public class __RunMode_implementation______ {
 public static void DoNothing() {}
