@@ -23,8 +23,9 @@ public class TriangleTests
         Console.SetOut(output);
         Program1.Program1.Main();
         var lines = output.ToString().Split(Environment.NewLine);
-        foreach (var line in new[] { "SideBC = 5", "AngleBDegrees = 90", "Area = 6", "InRadius = 1",
-                                     "CircumRadius = 2.5", "AltitudeB = 2.4" })
+        foreach (var line in new[] { "SideBC = 5", "AngleADegrees = 90", "AngleCDegrees = 36.86989764584401",
+                                     "Area = 6", "InRadius = 1", "CircumRadius = 2.5", "AltitudeA = 2.4",
+                                     "AltitudeC = 4" })
             Assert.Contains(line, lines);
     }
 

@@ -48,11 +48,11 @@ public static void raschet(double xa, double ya, double xb, double yb, double xc
 SideAB = Sqrt(Sqr((xb - xa)) + Sqr((yb - ya)));
 SideBC = Sqrt(Sqr((xc - xb)) + Sqr((yc - yb)));
 SideAC = Sqrt(Sqr((xc - xa)) + Sqr((yc - ya)));
-// Law of cosines. For (0,0),(3,0),(0,4) the sides are AB=3, BC=5 and AC=4, and the argument is
-// (25+16-9)/40=0.8.
-AngleA = ArcCos((Sqr(SideBC) + Sqr(SideAC) - Sqr(SideAB)) / (2 * SideBC * SideAC));
-AngleB = ArcCos((Sqr(SideAB) + Sqr(SideAC) - Sqr(SideBC)) / (2 * SideAB * SideAC));
-AngleC = ArcCos((Sqr(SideAB) + Sqr(SideBC) - Sqr(SideAC)) / (2 * SideBC * SideAB));
+// Law of cosines. For (0,0),(3,0),(0,4) the sides are AB=3, BC=5 and AC=4, and the argument at A is
+// (9+16-25)/24=0.
+AngleA = ArcCos((Sqr(SideAB) + Sqr(SideAC) - Sqr(SideBC)) / (2 * SideAB * SideAC));
+AngleB = ArcCos((Sqr(SideAB) + Sqr(SideBC) - Sqr(SideAC)) / (2 * SideBC * SideAB));
+AngleC = ArcCos((Sqr(SideBC) + Sqr(SideAC) - Sqr(SideAB)) / (2 * SideBC * SideAC));
 AngleADegrees = AngleA * 180 / 3.141592653589793;
 AngleBDegrees = AngleB * 180 / 3.141592653589793;
 AngleCDegrees = AngleC * 180 / 3.141592653589793;
@@ -71,9 +71,9 @@ if (Area == 0)
 CircumRadius = PABCSystem.PABCSystem.Max(SideAB, SideBC, SideAC);
 }
 // A zero-length side makes its altitude infinite or NaN.
-AltitudeA = 2 * Area / SideAB;
-AltitudeB = 2 * Area / SideBC;
-AltitudeC = 2 * Area / SideAC;
+AltitudeA = 2 * Area / SideBC;
+AltitudeB = 2 * Area / SideAC;
+AltitudeC = 2 * Area / SideAB;
 
 }
 }
