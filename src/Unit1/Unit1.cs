@@ -53,9 +53,9 @@ SideAC = Sqrt(Sqr((xc - xa)) + Sqr((yc - ya)));
 AngleA = ArcCos((Sqr(SideAB) + Sqr(SideAC) - Sqr(SideBC)) / (2 * SideAB * SideAC));
 AngleB = ArcCos((Sqr(SideAB) + Sqr(SideBC) - Sqr(SideAC)) / (2 * SideBC * SideAB));
 AngleC = ArcCos((Sqr(SideBC) + Sqr(SideAC) - Sqr(SideAB)) / (2 * SideBC * SideAC));
-AngleADegrees = AngleA * 180 / 3.141592653589793;
-AngleBDegrees = AngleB * 180 / 3.141592653589793;
-AngleCDegrees = AngleC * 180 / 3.141592653589793;
+AngleADegrees = AngleA * 180 / System.Math.PI;
+AngleBDegrees = AngleB * 180 / System.Math.PI;
+AngleCDegrees = AngleC * 180 / System.Math.PI;
 Perimeter = (SideAB + SideBC + SideAC);
 HalfPerimeter = Perimeter / 2;
 // Heron's formula. With the sides above, s=6 and Area=sqrt(6*3*1*2)=6, so InRadius=1 and
